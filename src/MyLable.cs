@@ -116,9 +116,7 @@ namespace DeviceManagement
                 // Try to load the Labelname from the resources
                 try
                 {
-                    // A missing description key gives null rather than an exception, so the help
-                    // label is left empty in that case.
-                    propertyLabel.Text = (String)resources.GetObject(propertyName + "Description", Program.cultureInfo);
+                    propertyLabel.Text = (String)resources.GetObject(propertyName + "Description", Program.cultureInfo) ?? Text;
                 }
                 catch
                 {
